@@ -92,7 +92,8 @@ public class Animator : Behaviour {
     static List<string> names = new();
 
     public static int StringToHash(string name) {
-        names.Add(name);
+        if (!names.Contains(name))
+            names.Add(name);
         return names.IndexOf(name);
     }
 

@@ -38,7 +38,7 @@ public class TextureButtonProcess : MonoBehaviour {
 					GameObject.Find("button_back").renderer.enabled = true;
 					GameObject.Find("ScoreBoard").renderer.enabled = true;
 					
-					displayButtons();
+					hideButtons();
 				}
 
 				if (hit.collider.gameObject.name == "button_replay") {
@@ -53,14 +53,14 @@ public class TextureButtonProcess : MonoBehaviour {
 				else if (hit.collider.gameObject.name == "button_tutorial") {
 					isTutorial = true;
 					
-					displayButtons();
+					hideButtons();
 				}//end tutorial button
 			}//ends raycast
 		}
 	}
 	
 	/* method to remove main buttons when there must be other stuff displayed*/
-	public virtual void displayButtons(){
+	public virtual void hideButtons(){
 		GameObject.Find("button_exit").renderer.enabled = false;
 		GameObject.Find("button_exit").collider.enabled = false;
 		

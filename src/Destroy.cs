@@ -4,9 +4,6 @@ public class Destroy : MonoBehaviour {
     private Animator anim;
     private int webHitHash = Animator.StringToHash("Webhit");
 	
-	/// <summary>
-	/// The animator may start disabled; enable it first so the Webhit trigger can play.
-	/// </summary>
 	void Start () {
         anim = GetComponent<Animator>();
     }
@@ -15,6 +12,9 @@ public class Destroy : MonoBehaviour {
         Object.Destroy(gameObject, 2);
     }
 
+	/// <summary>
+	/// The animator may start disabled; enable it first so the Webhit trigger can play.
+	/// </summary>
     void OnCollisionEnter(Collision coll) {
         anim.enabled = true;
         anim.SetTrigger(webHitHash);
